@@ -1,0 +1,6 @@
+namespace automate
+{
+    using System;
+
+    public delegate void SaveTestEventHandler(object srs, EventArgs e);
+}
