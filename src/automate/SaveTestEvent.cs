@@ -1,0 +1,6 @@
+namespace automate
+{
+    public class SaveTestEvent
+    {
+    }
+}
