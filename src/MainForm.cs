@@ -489,7 +489,7 @@ namespace automate
                 {
                     if (method != "SFTP")
                     {
-                        Process.Start(stationDir + "\\run.bat");
+                        Process.Start(stationDir + "/run.bat");
                        
                         this.Invoke(this.popTestCaseDel);
                         populateTestCases();

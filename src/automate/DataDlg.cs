@@ -253,7 +253,8 @@ namespace automate
         private void functButton_Click(object sender, EventArgs e)
         {
             UseDataFunctDlg ufd = new UseDataFunctDlg(dir);
-            ufd.ShowDialog();
+            if (ufd.ShowDialog() != DialogResult.OK)
+                return;
 
             String toInsert = "@funct(" + ufd.selName + ".py ";
             for (int i = 0; i < ufd.paramValues.Count; i++)
