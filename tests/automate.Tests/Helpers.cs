@@ -47,6 +47,7 @@ namespace automate.Tests
             List<string> messages = new List<string>();
             HashSet<Form> seen = new HashSet<Form>();
             int next = 0;
+            Exception failure = null;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += (s, e) =>
@@ -63,7 +64,22 @@ namespace automate.Tests
                         form.Close();
                     }
                     else
-                        handlers[next++](form);
+                    {
+                        //run from the form's queue, not inside Tick, so that the windows it opens are answered too
+                        Action<Form> handler = handlers[next++];
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                handler(form);
+                            }
+                            catch (Exception error)
+                            {
+                                failure = failure ?? error;
+                                form.Close();
+                            }
+                        }));
+                    }
                 }
             };
             timer.Start();
@@ -75,6 +91,8 @@ namespace automate.Tests
             {
                 timer.Dispose();
             }
+            if (failure != null)
+                throw failure;
             return messages;
         }
 
@@ -115,9 +133,10 @@ namespace automate.Tests
             return main;
         }
 
-        public static string Dir(MainForm main)
+        //the repository's root, from where this file was compiled
+        public static string Root([System.Runtime.CompilerServices.CallerFilePath] string file = "")
         {
-            return main.project.dir;
+            return Path.GetFullPath(Path.GetDirectoryName(file) + "/../..");
         }
 
         public static void Write(string path, string xml)
