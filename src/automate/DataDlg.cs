@@ -268,7 +268,7 @@ namespace automate
 
             for (int i = 0; i < elementTextBox.Count; i++)
             {
-                if (elementTextBox[i].Focused)
+                if (elementTextBox[i] == ActiveControl)
                 {
                     String text = elementTextBox[i].Text;
                     elementTextBox[i].Text = text.Insert(elementTextBox[i].SelectionStart, toInsert);
