@@ -39,7 +39,7 @@ namespace automate
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(204, 12);
             this.label1.Name = "label1";
-            this.label1.Text = "Function Name (.py):";
+            this.label1.Text = "Function Name:";
             // 
             // nameText
             // 

@@ -31,11 +31,5 @@ namespace automate
             DialogResult = DialogResult.OK;
             Close();
         }
-
-        private void cancelButton_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
     }
 }

@@ -23,11 +23,5 @@ namespace automate
             DialogResult = DialogResult.OK;
             Close();
         }
-
-        private void cancelButton_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
     }
 }

@@ -87,6 +87,8 @@ namespace automate.Tests
             onChecked(test, "actionButton_Click", 0);
             onChecked(test, "disableButton_Click", 1);
             Assert.Equal(new[] { "enter f", "verify t" }, steps(main, "T1").Cast<XmlNode>().Select(s => s.Attributes["action"].Value + " " + s.Attributes["disable"].Value));
+            UI.Call(test, "highlightButton_Click");
+            Assert.Equal(System.Drawing.Color.Yellow, UI.Get<TreeView>(test, "stepTree").Nodes[1].BackColor);
 
             onChecked(test, "copyButton_Click", 1);
             UI.Get<TreeView>(test, "stepTree").SelectedNode = UI.Get<TreeView>(test, "stepTree").Nodes[0];
