@@ -36,8 +36,18 @@ namespace automate
             this.popTestCaseDel = new populateTestCasesDel(populateTestCases);
         }
 
+        //refuses, with a message, while no project is loaded or created
+        private bool projectLoaded()
+        {
+            if (project == null)
+                MessageBox.Show("Project is not found. Load or create a project.");
+            return project != null;
+        }
+
         private void newTestCase()
         {
+            if (!projectLoaded())
+                return;
             NewTestID testIDDlg = new NewTestID();
             if (testIDDlg.ShowDialog() == DialogResult.OK)
             {
@@ -60,7 +70,7 @@ namespace automate
             if (File.Exists(project.dir + "/testlist.xml"))
             {
                 xDoc.Load(project.dir + "/testlist.xml");
-                if (xDoc.DocumentElement.SelectNodes("//case[@id='" + tmpStrings[0] + "']")[0] == null)
+                if (xDoc.DocumentElement.SelectNodes("//case[@id=" + xpathLiteral(tmpStrings[0]) + "]")[0] == null)
                 {
                     tmpCase = xDoc.CreateElement("case");
                     tmpCase.SetAttribute("id", tmpStrings[0]);
@@ -73,7 +83,7 @@ namespace automate
                 }
                 else
                 {
-                    xDoc.DocumentElement.SelectNodes("//case[@id='" + tmpStrings[0] + "']")[0].InnerText = tmpStrings[1];
+                    xDoc.DocumentElement.SelectNodes("//case[@id=" + xpathLiteral(tmpStrings[0]) + "]")[0].InnerText = tmpStrings[1];
                 }
             }
             else
@@ -90,7 +100,7 @@ namespace automate
                 xDoc.AppendChild(tmpList);
             }
             File.Delete(project.dir + "/tmp.txt");
-            XmlTextWriter xWrite = new XmlTextWriter(project.dir + "/testlist.xml", Encoding.ASCII);
+            XmlTextWriter xWrite = new XmlTextWriter(project.dir + "/testlist.xml", Encoding.UTF8);
             xWrite.Formatting = Formatting.Indented;
             xDoc.WriteTo(xWrite);
             xWrite.Close();
@@ -124,28 +134,28 @@ namespace automate
                 project = new Project(newProjDlg.name, newProjDlg.dirName, null, false);
                 XmlDocument functXml = new XmlDocument();
                 functXml.AppendChild(functXml.CreateElement("template"));
-                XmlTextWriter xWrite = new XmlTextWriter(project.dir + "/functions.xml", Encoding.ASCII);
+                XmlTextWriter xWrite = new XmlTextWriter(project.dir + "/functions.xml", Encoding.UTF8);
                 xWrite.Formatting = Formatting.Indented;
                 functXml.WriteTo(xWrite);
                 xWrite.Close();
 
                 XmlDocument dataFunctXml = new XmlDocument();
                 dataFunctXml.AppendChild(dataFunctXml.CreateElement("functlist"));
-                xWrite = new XmlTextWriter(project.dir + "/datafunct.xml", Encoding.ASCII);
+                xWrite = new XmlTextWriter(project.dir + "/datafunct.xml", Encoding.UTF8);
                 xWrite.Formatting = Formatting.Indented;
                 dataFunctXml.WriteTo(xWrite);
                 xWrite.Close();
 
                 XmlDocument testListXml = new XmlDocument();
                 testListXml.AppendChild(testListXml.CreateElement("list"));
-                xWrite = new XmlTextWriter(project.dir + "/testlist.xml", Encoding.ASCII);
+                xWrite = new XmlTextWriter(project.dir + "/testlist.xml", Encoding.UTF8);
                 xWrite.Formatting = Formatting.Indented;
                 testListXml.WriteTo(xWrite);
                 xWrite.Close();
 
                 XmlDocument runAreasXml = new XmlDocument();
                 runAreasXml.AppendChild(runAreasXml.CreateElement("runareas"));
-                xWrite = new XmlTextWriter(project.dir + "/runareas.xml", Encoding.ASCII);
+                xWrite = new XmlTextWriter(project.dir + "/runareas.xml", Encoding.UTF8);
                 xWrite.Formatting = Formatting.Indented;
                 runAreasXml.WriteTo(xWrite);
                 xWrite.Close();
@@ -250,7 +260,7 @@ namespace automate
             {
                 string name;
                 string dir = loadDlg.SelectedPath;
-                if (Directory.Exists(dir + "/tests") || Directory.Exists(dir + "/tools") || File.Exists(dir + "/interface.xml"))
+                if (File.Exists(dir + "/interface.xml"))
                 {
                     using (System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(loadDlg.SelectedPath + "/interface.xml"))
                     {
@@ -286,6 +296,11 @@ namespace automate
 
         private void modifyButton_Click(object sender, EventArgs e)
         {
+            if (testCaseList.SelectedIndices.Count == 0)
+            {
+                MessageBox.Show("Select a test case");
+                return;
+            }
             XmlDocument xDoc = new XmlDocument();
             xDoc.Load(project.dir + "/testlist.xml");
             XmlNodeList testLists = xDoc.DocumentElement.SelectNodes(searchXpath);
@@ -307,6 +322,8 @@ namespace automate
 
         private void runButton_Click(object sender, EventArgs e)
         {
+            if (!projectLoaded())
+                return;
             string res = "${var1}";
             string multVarTok = "@!";
             XmlDocument runXml = new XmlDocument();
@@ -396,7 +413,7 @@ namespace automate
                                             {
                                                 strOut.Append(File.ReadAllText(stationDir + "/datafunct/out.txt"));
                                                 File.Delete(stationDir + "/datafunct/out.txt");
-                                                File.Delete(stationDir + "/datafunct/data.bat");
+                                                File.Delete(project.dir + "/datafunct/data.bat");
                                             }
                                             valData = valData.Replace("@funct(" + Regex.Match(valData, @"\@funct\(([^)]*)\)").Groups[1].Value + ")", strOut.ToString());
                                         }
@@ -446,11 +463,11 @@ namespace automate
                         XmlNode validNode = testXml.DocumentElement.SelectNodes("//test")[0];
                         XmlNode impNode = runXml.ImportNode(validNode, true);
                         runXml.DocumentElement.AppendChild(impNode);
-                        XmlTextWriter xWrite = new XmlTextWriter(stationDir + "/run.xml", Encoding.ASCII);
+                        XmlTextWriter xWrite = new XmlTextWriter(stationDir + "/run.xml", Encoding.UTF8);
                         xWrite.Formatting = Formatting.Indented;
                         testXml.WriteTo(xWrite);
                         xWrite.Close();
-                        xWrite = new XmlTextWriter(project.dir + "/testlist.xml", Encoding.ASCII);
+                        xWrite = new XmlTextWriter(project.dir + "/testlist.xml", Encoding.UTF8);
                         xWrite.Formatting = Formatting.Indented;
                         testListXml.WriteTo(xWrite);
                         xWrite.Close();
@@ -460,7 +477,7 @@ namespace automate
                             appendXml.Load(stationDir + "/final.xml");
                             XmlNode appendNode = appendXml.ImportNode(runXml.DocumentElement.SelectNodes("//test[last()]")[0], true);
                             appendXml.DocumentElement.AppendChild(appendNode);
-                            xWrite = new XmlTextWriter(stationDir + "/final.xml", Encoding.ASCII);
+                            xWrite = new XmlTextWriter(stationDir + "/final.xml", Encoding.UTF8);
                             xWrite.Formatting = Formatting.Indented;
                             appendXml.WriteTo(xWrite);
                             xWrite.Close();
@@ -473,7 +490,7 @@ namespace automate
                         else
                         {
                             runCheck += 1;
-                            xWrite = new XmlTextWriter(stationDir + "/final.xml", Encoding.ASCII);    //should make a new xml file to store test results
+                            xWrite = new XmlTextWriter(stationDir + "/final.xml", Encoding.UTF8);    //should make a new xml file to store test results
                             xWrite.Formatting = Formatting.Indented;
                             runXml.WriteTo(xWrite);
                             xWrite.Close();
@@ -504,12 +521,13 @@ namespace automate
             try
             {
                 
-                SftpClient client = new SftpClient(ftpData.host, Convert.ToInt32(ftpData.port), ftpData.user, ftpData.pass);
-                client.Connect();
-                FileStream fileStream = File.OpenRead(readDir);
-                client.UploadFile(fileStream, ftpData.dir + "/final.xml");               
-                fileStream.Close();
-                client.Disconnect();
+                using (SftpClient client = new SftpClient(ftpData.host, Convert.ToInt32(ftpData.port), ftpData.user, ftpData.pass))
+                {
+                    client.Connect();
+                    using (FileStream fileStream = File.OpenRead(readDir))
+                        client.UploadFile(fileStream, ftpData.dir + "/final.xml");
+                    client.Disconnect();
+                }
             }
             catch (Exception e)
             {
@@ -540,9 +558,9 @@ namespace automate
             string tempEnd = tempListHeader.Attributes["end_date"].Value.ToString();
             string tempStatus = tempListHeader.Attributes["status"].Value.ToString();
 
-            if (testListXml.DocumentElement.SelectNodes("//case[@id='" + tempListName + "']")[0] != null)
+            if (testListXml.DocumentElement.SelectNodes("//case[@id=" + xpathLiteral(tempListName) + "]")[0] != null)
             {
-                XmlNode ListHeader = testListXml.DocumentElement.SelectNodes("//case[@id='" + tempListName + "']")[0];
+                XmlNode ListHeader = testListXml.DocumentElement.SelectNodes("//case[@id=" + xpathLiteral(tempListName) + "]")[0];
                 string localStart = ListHeader.Attributes["start_date"].Value.ToString();
                 DateTime localStartDT = DateTime.ParseExact("01 Jan 1900 00:00:00", "dd MMM yyyy HH:mm:ss", new System.Globalization.CultureInfo("en-US"));
                 DateTime tempStartDT = DateTime.ParseExact(tempStart, "dd MMM yyyy HH:mm:ss", new System.Globalization.CultureInfo("en-US"));
@@ -554,7 +572,7 @@ namespace automate
                     ListHeader.Attributes["end_date"].Value = tempEnd;
                     ListHeader.Attributes["status"].Value = tempStatus;
 
-                    XmlTextWriter xWrite = new XmlTextWriter(project.dir + "/testlist.xml", Encoding.ASCII);
+                    XmlTextWriter xWrite = new XmlTextWriter(project.dir + "/testlist.xml", Encoding.UTF8);
                     xWrite.Formatting = Formatting.Indented;
                     testListXml.WriteTo(xWrite);
                     xWrite.Close();
@@ -567,7 +585,7 @@ namespace automate
                     resultEnt.InnerText = tempReport.InnerText;
                     localReportXml.DocumentElement.SelectNodes("//reports")[0].AppendChild(resultEnt);
 
-                    xWrite = new XmlTextWriter(project.dir + "/tests/" + tempListName + "/reports.xml", Encoding.ASCII);
+                    xWrite = new XmlTextWriter(project.dir + "/tests/" + tempListName + "/reports.xml", Encoding.UTF8);
                     xWrite.Formatting = Formatting.Indented;
                     localReportXml.WriteTo(xWrite);
                     xWrite.Close();
@@ -595,9 +613,10 @@ namespace automate
         private int attemptFtpDownload(FtpData ftpData)
         {
             int ret = 1;
+            SftpClient client = null;
             try
             {
-                SftpClient client = new SftpClient(ftpData.host, Convert.ToInt32(ftpData.port), ftpData.user, ftpData.pass);
+                client = new SftpClient(ftpData.host, Convert.ToInt32(ftpData.port), ftpData.user, ftpData.pass);
                 client.Connect();
                 foreach (var file in client.ListDirectory(ftpData.dir))
                 {
@@ -613,16 +632,17 @@ namespace automate
                         {
 
                         }
-                        FileStream fileStream = File.OpenWrite(project.dir + "/temp_download/" + file.Name);
-                        downloadStatus.Text = "Downloading " + file.FullName + " from " + ftpData.host;
+                        using (FileStream fileStream = File.OpenWrite(project.dir + "/temp_download/" + file.Name))
+                        {
+                            setDownloadStatus("Downloading " + file.FullName + " from " + ftpData.host);
 
-                        client.DownloadFile(file.FullName, fileStream);
-                        client.DeleteFile(file.FullName);
-                        fileStream.Close();
+                            client.DownloadFile(file.FullName, fileStream);
+                        }
 
-                        downloadStatus.Text = "Unpacking...";
+                        setDownloadStatus("Unpacking...");
                         unzipToTempDir(project.dir + "/temp_download/" + file.Name);
                         processFiles();
+                        client.DeleteFile(file.FullName);
 
                         try
                         {
@@ -644,17 +664,26 @@ namespace automate
                 MessageBox.Show(e.StackTrace.ToString());
                 ret = 0;
             }
+            finally
+            {
+                if (client != null)
+                    client.Dispose();
+            }
             return ret;
         }
 
         private void functionsMenu_Click(object sender, EventArgs e)
         {
+            if (!projectLoaded())
+                return;
             FunctionView funcView = new FunctionView(project.dir);
             funcView.Show();
         }
 
         private void dataFunctionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!projectLoaded())
+                return;
             DataFunctDlg dataDlg = new DataFunctDlg(project.dir);
             dataDlg.Show();
         }
@@ -666,11 +695,20 @@ namespace automate
 
         private void refreshButton_Click(object sender, EventArgs e)
         {
+            if (!projectLoaded())
+                return;
             populateTestCases();
         }
 
         private void resultsButton_Click(object sender, EventArgs e)
         {
+            if (!projectLoaded())
+                return;
+            if (testCaseList.SelectedIndices.Count == 0)
+            {
+                MessageBox.Show("Select a test case");
+                return;
+            }
             XmlDocument xDoc = new XmlDocument();
             xDoc.Load(project.dir + "/testlist.xml");
             XmlNodeList testLists = xDoc.DocumentElement.SelectNodes(searchXpath);
@@ -685,6 +723,8 @@ namespace automate
 
         private void searchButton_Click(object sender, EventArgs e)
         {
+            if (!projectLoaded())
+                return;
             searchXpath = "//case[contains(text()," + xpathLiteral(keywordText.Text) + ")]";
             populateTestCases();
         }
@@ -698,6 +738,8 @@ namespace automate
 
         private void manageRunAreasToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!projectLoaded())
+                return;
             RunAreaDlg runDlg = new RunAreaDlg(project.dir);
             runDlg.ShowDialog();
             project.stationList = populateRunStations(project.dir);
@@ -745,11 +787,19 @@ namespace automate
             {
 
             }
-            downloadStatus.Text = "";
+            setDownloadStatus("");
+        }
+
+        //the download's status, set on the window's own thread
+        private void setDownloadStatus(string text)
+        {
+            this.Invoke((MethodInvoker)delegate { downloadStatus.Text = text; });
         }
 
         private void downloadButton_Click(object sender, EventArgs e)
-        {            
+        {
+            if (!projectLoaded())
+                return;
             Thread grabFilesThread = new Thread(new ThreadStart(grabFiles));
             grabFilesThread.Start();
         }

@@ -59,7 +59,7 @@ namespace automate
         }
 
         //build an XPath string literal that stays valid for any quote characters
-        private static String xpathLiteral(String value)
+        internal static String xpathLiteral(String value)
         {
             if (value == null)
                 value = "";
@@ -147,8 +147,8 @@ namespace automate
                 elementTable.RowStyles.Add(rowStyle);
 
                 //add all controls to the TableLayoutPanel
-                elementTable.Controls.Add(this.elementNameLabel[i], 0, elementTable.RowCount);
-                elementTable.Controls.Add(this.elementTextBox[i], 1, elementTable.RowCount);
+                elementTable.Controls.Add(this.elementNameLabel[i], 0, elementTable.RowCount - 1);
+                elementTable.Controls.Add(this.elementTextBox[i], 1, elementTable.RowCount - 1);
             }
 
             //now show all controls
@@ -183,6 +183,8 @@ namespace automate
                 {
                     if (indexList.Contains(i))
                     {
+                        //the box of the element that this xpath selects
+                        index = indexList.IndexOf(i);
                         //if not a loaded condition, add if not exist, else modify
                         //if loaded, modify if exist, else add new
                         if (!isLoaded)
@@ -230,13 +232,11 @@ namespace automate
 
                         }
 
-                        index++;
-                        
                     }
                 }
 
                 mode = "saved";
-                XmlTextWriter writer = new XmlTextWriter(dir + "/interface.xml", Encoding.ASCII);
+                XmlTextWriter writer = new XmlTextWriter(dir + "/interface.xml", Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 doc.WriteTo(writer);
                 writer.Close();

@@ -27,7 +27,7 @@ namespace automate
 
         private void save(XmlDocument doc)
         {
-            XmlTextWriter writer = new XmlTextWriter(dir + "/datafunct.xml", Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(dir + "/datafunct.xml", Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             doc.WriteTo(writer);
             writer.Close();

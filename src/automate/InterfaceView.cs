@@ -50,7 +50,7 @@ namespace automate
 
         private void save(XmlDocument doc, string selKey)
         {
-            XmlTextWriter writer = new XmlTextWriter(dir + "/interface.xml", Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(dir + "/interface.xml", Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             doc.WriteTo(writer);
             writer.Close();

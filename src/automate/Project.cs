@@ -23,7 +23,7 @@ namespace automate
                 XmlElement root = interfaceXml.CreateElement("project");
                 root.SetAttribute("name", name);
                 interfaceXml.AppendChild(root);
-                XmlTextWriter xWrite = new XmlTextWriter(dir + "/interface.xml", Encoding.ASCII);
+                XmlTextWriter xWrite = new XmlTextWriter(dir + "/interface.xml", Encoding.UTF8);
                 xWrite.Formatting = Formatting.Indented;
                 interfaceXml.WriteTo(xWrite);
                 xWrite.Close();

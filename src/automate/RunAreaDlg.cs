@@ -68,7 +68,7 @@ namespace automate
 
         private void save(XmlDocument doc)
         {
-            XmlTextWriter writer = new XmlTextWriter(dir + "/runareas.xml", Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(dir + "/runareas.xml", Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             doc.WriteTo(writer);
             writer.Close();

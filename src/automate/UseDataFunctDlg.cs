@@ -25,6 +25,8 @@ namespace automate
         //a box for each parameter of the chosen function
         private void functList_SelectedIndexChanged(object sender, EventArgs e)
         {
+            for (int i = paramTable.Controls.Count - 1; i >= 0; i--)
+                paramTable.Controls[i].Dispose();
             paramTable.Controls.Clear();
             paramBoxes.Clear();
             if (functList.SelectedIndex < 0)

@@ -47,6 +47,26 @@ namespace automate.Tests
         }
 
         [Fact]
+        public void ConditionValuesAreSavedUnderTheirOwnElements()
+        {
+            MainForm main = Projects.NewProject();
+            string dir = main.project.dir;
+            Projects.Write(dir + "/interface.xml", "<project name=\"P\"><element name=\"User\" key=\"USERKEYAAA\" type=\"Element\"><enter /><verify /></element>" +
+                "<element name=\"Name\" key=\"NAMEKEYAAA\" type=\"Element\"><enter /><verify /></element></project>");
+            XmlDocument doc = Projects.Xml(dir + "/interface.xml");
+            DataDlg data = new DataDlg(dir, new List<XmlNode> { doc.SelectSingleNode("//element[@name='Name']"), doc.SelectSingleNode("//element[@name='User']") },
+                new List<string> { "//element[@key='USERKEYAAA']", "//element[@key='NAMEKEYAAA']" }, null, false, "");
+            data.Show();
+            UI.Get<List<TextBox>>(data, "elementTextBox")[0].Text = "Zoë";
+            UI.Get<List<TextBox>>(data, "elementTextBox")[1].Text = "alice";
+            UI.Set(data, "conditionText", "c1");
+            UI.Call(data, "saveButton_Click");
+            doc = Projects.Xml(dir + "/interface.xml");
+            Assert.Equal("alice Zoë", doc.SelectSingleNode("//element[@name='User']/condition").InnerText + " " + doc.SelectSingleNode("//element[@name='Name']/condition").InnerText);
+            main.Close();
+        }
+
+        [Fact]
         public void InsertedDataFunctionReachesTheCondition()
         {
             MainForm main = Projects.NewProject();

@@ -42,13 +42,13 @@ namespace automate.Tests
             add(view, "User", "Element", "type ${var1}", "see ${var1}");
             add(view, "Pass", "Element", "type ${var1}", "see ${var1}");
             select(view);
-            add(view, "Exit", "Element", "click", "gone");
+            add(view, "Exit", "Element", "click", "fermé");
 
             XmlDocument doc = Projects.Xml(main.project.dir + "/interface.xml");
             XmlNode login = doc.SelectSingleNode("/project[@name='Shop']/element[@name='Login' and @type='Container']");
             Assert.Equal(new[] { "User", "Pass" }, login.SelectNodes("element[@type='Element']").Cast<XmlNode>().Select(n => n.Attributes["name"].Value));
             Assert.Equal("type ${var1}", login.SelectSingleNode("element[@name='User']/enter").InnerText);
-            Assert.Equal("gone", doc.SelectSingleNode("/project/element[@name='Exit']/verify").InnerText);
+            Assert.Equal("fermé", doc.SelectSingleNode("/project/element[@name='Exit']/verify").InnerText);
             Assert.Equal(4, doc.SelectNodes("//element").Cast<XmlNode>().Select(n => n.Attributes["key"].Value).Where(k => k.Length == 10 && k.All(char.IsUpper)).Distinct().Count());
 
             select(view, "Login");
@@ -77,15 +77,15 @@ namespace automate.Tests
             main.Close();
         }
 
-        //Interface > Functions: a function "click" with a type "button"
+        //Interface > Functions: a function "Bob's click" with a type "Bob's button"
         private static FunctionView addFunctionType(MainForm main)
         {
             UI.Call(main, "functionsMenu_Click");
             FunctionView functions = Application.OpenForms.OfType<FunctionView>().Last();
-            UI.Set(functions, "functionNameText", "click");
+            UI.Set(functions, "functionNameText", "Bob's click");
             UI.Call(functions, "addFunctionButton_Click");
             UI.Get<ListBox>(functions, "functionList").SelectedIndex = 0;
-            UI.Set(functions, "typeText", "button");
+            UI.Set(functions, "typeText", "Bob's button");
             UI.Set(functions, "enterText", "click ${param1}");
             UI.Set(functions, "verifyText", "see ${param1}");
             UI.Call(functions, "addTypeButton_Click");
@@ -97,10 +97,17 @@ namespace automate.Tests
         {
             MainForm main = Projects.NewProject();
             FunctionView functions = addFunctionType(main);
-            XmlNode type = Projects.Xml(main.project.dir + "/functions.xml").SelectSingleNode("/template/function[@name='click']/type[@name='button']");
+            XmlNode type = Projects.Xml(main.project.dir + "/functions.xml").SelectSingleNode("/template/function[@name=\"Bob's click\"]/type[@name=\"Bob's button\"]");
             Assert.Equal("click ${param1}", type["enter"].InnerText);
             Assert.Equal("see ${param1}", type["verify"].InnerText);
             Assert.Equal(10, type.Attributes["key"].Value.Length);
+
+            UI.Set(functions, "functionNameText", "other");
+            UI.Call(functions, "addFunctionButton_Click");
+            UI.Get<ListBox>(functions, "functionList").SelectedIndex = 0;
+            UI.Set(functions, "functionNameText", "other");
+            UI.Call(functions, "deleteFunctionButton_Click");
+            Assert.Equal(new[] { "other" }, Projects.Xml(main.project.dir + "/functions.xml").SelectNodes("//function/@name").Cast<XmlNode>().Select(n => n.Value));
             functions.Close();
             main.Close();
         }

@@ -8,7 +8,7 @@ namespace automate.Tests
     public class MainFormTests
     {
         [Fact]
-        public void StartShowsTheMainWindowWithItsMenus()
+        public void StartShowsTheMainWindowWithItsMenusAndAsksForAProject()
         {
             MainForm main = new MainForm();
             main.Show();
@@ -16,6 +16,9 @@ namespace automate.Tests
             Assert.True(main.Visible);
             MenuStrip menu = UI.Get<MenuStrip>(main, "menuStrip1");
             Assert.Equal(new[] { "File", "Test Case", "Interface", "Data", "Run Stations" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+            foreach (string handler in new[] { "newToolStripMenuItem_Click", "newTestCaseButton_Click", "functionsMenu_Click", "dataFunctionsToolStripMenuItem_Click",
+                "manageRunAreasToolStripMenuItem_Click", "runButton_Click", "refreshButton_Click", "searchButton_Click", "resultsButton_Click", "downloadButton_Click" })
+                Assert.Equal(new[] { "Project is not found. Load or create a project." }, UI.Answer(() => UI.Call(main, handler)));
             main.Close();
         }
     }
@@ -69,6 +72,9 @@ namespace automate.Tests
             MainForm main = new MainForm();
             main.Show();
             Assert.Equal(new[] { "The selected folder is not a project" }, load(main, Projects.TempDir()));
+            string tests = Projects.TempDir();
+            System.IO.Directory.CreateDirectory(tests + "/tests");
+            Assert.Equal(new[] { "The selected folder is not a project" }, load(main, tests));
             Assert.Null(main.project);
             main.Close();
         }

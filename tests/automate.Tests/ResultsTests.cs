@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,12 +34,16 @@ namespace automate.Tests
             return main;
         }
 
+        //the download, whose status is shown from the main window's own thread
         private static void download(MainForm main)
         {
+            List<bool> fromOtherThread = new List<bool>();
+            UI.Get<ToolStripStatusLabel>(main, "downloadStatus").TextChanged += (s, e) => fromOtherThread.Add(main.InvokeRequired);
             UI.Call(main, "downloadButton_Click");
             using (SftpClient client = Sftp.Connect())
-                Assert.True(UI.WaitFor(() => !client.Exists(Sftp.Setting("DIR") + "/T1.zip") && !Directory.Exists(main.project.dir + "/temp_download")));
+                Assert.True(UI.WaitFor(() => !client.Exists(Sftp.Setting("DIR") + "/T1.zip") && !Directory.Exists(main.project.dir + "/temp_download") && fromOtherThread.Count == 3));
             Application.DoEvents();
+            Assert.Equal(new[] { false, false, false }, fromOtherThread);
         }
 
         [Fact]
@@ -78,6 +83,7 @@ namespace automate.Tests
             Projects.Write(dir + "/tests/T1/reports/r2/b.txt", "");
             Projects.Write(dir + "/tests/T1/reports/r2/c.txt", "");
             UI.Call(main, "refreshButton_Click");
+            Assert.Equal(new[] { "Select a test case" }, UI.Answer(() => UI.Call(main, "resultsButton_Click")));
             UI.Get<ListView>(main, "testCaseList").Items[0].Selected = true;
             UI.Answer(() => UI.Call(main, "resultsButton_Click"), dlg =>
             {

@@ -40,7 +40,7 @@ namespace automate.Tests
         public void ManageStationsAddsEditsAndDeletes()
         {
             MainForm main = Projects.NewProject();
-            string dir = main.project.dir, local = Projects.TempDir() + "/local";
+            string dir = main.project.dir, local = Projects.TempDir() + "/lócal";
             List<string> messages = UI.Answer(() => UI.Call(main, "manageRunAreasToolStripMenuItem_Click"), dlg =>
             {
                 UI.Set(dlg, "nameText", "S1");

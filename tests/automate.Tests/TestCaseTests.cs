@@ -11,7 +11,7 @@ namespace automate.Tests
     {
         const string Interface = "<project name=\"P\"><element name=\"Login\" key=\"LOGINKEYAA\" type=\"Container\">" +
             "<element name=\"User\" key=\"USERKEYAAA\" type=\"Element\"><enter>type ${var1}</enter><verify>see ${var1}</verify></element>" +
-            "<element name=\"Pass\" key=\"PASSKEYAAA\" type=\"Element\"><enter>type ${var1}</enter><verify>see ${var1}</verify></element></element>" +
+            "<element name=\"User's pass\" key=\"PASSKEYAAA\" type=\"Element\"><enter>type ${var1}</enter><verify>see ${var1}</verify></element></element>" +
             "<element name=\"Exit\" key=\"EXITKEYAAA\" type=\"Element\"><enter>click</enter><verify>gone</verify></element></project>";
 
         //Test Case > New from the main window, answered with the id: the editor in "new" mode
@@ -54,8 +54,17 @@ namespace automate.Tests
             main.Close();
         }
 
+        //a step dragged from the step tree and dropped on the node given, as the drop ends
+        private static void moveStep(NewTestCase test, int index, TreeNode target)
+        {
+            typeof(NewTestCase).GetField("dragMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(test, "step");
+            typeof(NewTestCase).GetField("dragStepIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(test, index);
+            System.Drawing.Point point = target.TreeView.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
+            UI.Call(test, "treeDragDrop", target.TreeView, new DragEventArgs(null, 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.Move));
+        }
+
         [Fact]
-        public void DroppedContainerStepBringsItsElements()
+        public void DroppedContainerStepBringsItsElementsAndAStepDroppedOnAStepMovesAfterIt()
         {
             MainForm main = Projects.NewProject();
             NewTestCase test = newTest(main, "T1");
@@ -63,8 +72,16 @@ namespace automate.Tests
             drop(test, "Exit");
             XmlNodeList added = steps(main, "T1");
             Assert.Equal(new[] { "Login Container LOGINKEYAA", "Exit Element EXITKEYAAA" }, added.Cast<XmlNode>().Select(s => s.Attributes["name"].Value + " " + s.Attributes["type"].Value + " " + s.Attributes["key"].Value));
-            Assert.Equal(new[] { "User", "Pass" }, added[0].SelectNodes("step[@level='child']/@name").Cast<XmlNode>().Select(n => n.Value));
+            Assert.Equal(new[] { "User", "User's pass" }, added[0].SelectNodes("step[@level='child']/@name").Cast<XmlNode>().Select(n => n.Value));
             Assert.Equal(new[] { "Login", "Exit" }, UI.Get<TreeView>(test, "stepTree").Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            TreeView stepTree = UI.Get<TreeView>(test, "stepTree"), interfaceTree = UI.Get<TreeView>(test, "interfaceTree");
+            moveStep(test, 0, stepTree.Nodes[0]);
+            interfaceTree.ExpandAll();
+            moveStep(test, 0, interfaceTree.Nodes[0].Nodes[1]);
+            Assert.Equal(new[] { "Login", "Exit" }, steps(main, "T1").Cast<XmlNode>().Select(s => s.Attributes["name"].Value));
+            moveStep(test, 0, stepTree.Nodes[1]);
+            Assert.Equal(new[] { "Exit", "Login" }, steps(main, "T1").Cast<XmlNode>().Select(s => s.Attributes["name"].Value));
             test.Close();
             main.Close();
         }
@@ -88,7 +105,7 @@ namespace automate.Tests
             onChecked(test, "disableButton_Click", 1);
             Assert.Equal(new[] { "enter f", "verify t" }, steps(main, "T1").Cast<XmlNode>().Select(s => s.Attributes["action"].Value + " " + s.Attributes["disable"].Value));
             UI.Call(test, "highlightButton_Click");
-            Assert.Equal(System.Drawing.Color.Yellow, UI.Get<TreeView>(test, "stepTree").Nodes[1].BackColor);
+            Assert.Equal(new[] { System.Drawing.Color.Yellow, System.Drawing.Color.Yellow }, UI.Get<TreeView>(test, "stepTree").Nodes.Cast<TreeNode>().Select(n => n.BackColor));
 
             onChecked(test, "copyButton_Click", 1);
             UI.Get<TreeView>(test, "stepTree").SelectedNode = UI.Get<TreeView>(test, "stepTree").Nodes[0];
@@ -126,6 +143,9 @@ namespace automate.Tests
             Assert.Equal("bye", condition.InnerText);
 
             ComboBox conditions = UI.Get<ComboBox>(test, "conditionBox");
+            conditions.SelectedIndex = 0;
+            Assert.Equal(new[] { "Value associated is not valid" }, UI.Answer(() => UI.Call(test, "associateButton_Click")));
+            Assert.Equal(new[] { "Select a condition" }, UI.Answer(() => UI.Call(test, "deleteDataButton_Click")));
             conditions.SelectedIndex = 1;
             Assert.Equal(new[] { "Association Completed" }, UI.Answer(() => UI.Call(test, "associateButton_Click")));
             Assert.Equal(condition.Attributes["key"].Value, steps(main, "T1")[0].Attributes["condition"].Value);

@@ -62,12 +62,12 @@ namespace automate
             if(functionList.SelectedItem != null)
             {
                 string functionName = functionList.SelectedItem.ToString();
-                string functionXPath = "//function[@name='"+functionName+"']";
+                string functionXPath = "//function[@name="+DataDlg.xpathLiteral(functionName)+"]";
                 XmlNodeList typeNodeList = doc.DocumentElement.SelectNodes(functionXPath+"//type");
                 for(int j=0;j<typeNodeList.Count;j++)
                 {
                     typeList.Items.Add(typeNodeList[j].Attributes["name"].Value);
-                    XmlTextWriter textWriter = new XmlTextWriter(dir+"/interface.xml",Encoding.ASCII);
+                    XmlTextWriter textWriter = new XmlTextWriter(dir+"/interface.xml",Encoding.UTF8);
                     textWriter.Formatting = Formatting.Indented;
                     doc.WriteTo(textWriter);
                     textWriter.Close();
@@ -85,7 +85,7 @@ namespace automate
             if (functionList.SelectedItem != null)
             {
                 string functionName = functionList.SelectedItem.ToString();
-                string functionXPath = "//function[@name='" + functionName + "']";
+                string functionXPath = "//function[@name=" + DataDlg.xpathLiteral(functionName) + "]";
                 XmlNodeList typeNodeList = doc.DocumentElement.SelectNodes(functionXPath + "//type");
                 functionNameText.Text = doc.DocumentElement.SelectNodes(functionXPath)[0].Attributes["name"].Value;
                 for (int j = 0; j < typeNodeList.Count; j++)
@@ -103,7 +103,7 @@ namespace automate
             XmlDocument doc = new XmlDocument();
             doc.Load(dir + "/functions.xml");
             string functionName = functionNameText.Text;
-            string functionXPath = "//function[@name='"+functionName+"']";
+            string functionXPath = "//function[@name="+DataDlg.xpathLiteral(functionName)+"]";
             if (doc.DocumentElement.SelectNodes(functionXPath)[0] == null)
             {
                 if (!string.IsNullOrEmpty(functionName))
@@ -111,7 +111,7 @@ namespace automate
                     XmlElement function = doc.CreateElement("function");
                     function.SetAttribute("name", functionName);
                     doc.DocumentElement.SelectNodes("//template")[0].AppendChild(function);
-                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.ASCII);
+                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.UTF8);
                     textWriter.Formatting = Formatting.Indented;
                     doc.WriteTo(textWriter);
                     textWriter.Close();
@@ -162,9 +162,9 @@ namespace automate
             XmlDocument doc = new XmlDocument();
             doc.Load(dir + "/functions.xml");
             string functionName = functionList.SelectedItem.ToString();
-            string xfunction = "//function[@name='" + functionName + "']";
+            string xfunction = "//function[@name=" + DataDlg.xpathLiteral(functionName) + "]";
             string typeName = typeText.Text;
-            if (doc.DocumentElement.SelectNodes(xfunction+"//type[@name='"+typeName+"']")[0] == null)
+            if (doc.DocumentElement.SelectNodes(xfunction+"//type[@name="+DataDlg.xpathLiteral(typeName)+"]")[0] == null)
             {
                 if (!string.IsNullOrEmpty(typeName))
                 {
@@ -179,7 +179,7 @@ namespace automate
                     type.AppendChild(enter);
                     type.AppendChild(verify);
                     doc.DocumentElement.SelectNodes(xfunction)[0].AppendChild(type);
-                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.ASCII);
+                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.UTF8);
                     textWriter.Formatting = Formatting.Indented;
                     doc.WriteTo(textWriter);
                     textWriter.Close();
@@ -212,12 +212,12 @@ namespace automate
             string functionName = functionList.SelectedItem.ToString();
             if(typeName != null)
             {
-                string typeXPath = "//function[@name='" + functionName + "']//type[@name='"+typeName+"']";
+                string typeXPath = "//function[@name=" + DataDlg.xpathLiteral(functionName) + "]//type[@name="+DataDlg.xpathLiteral(typeName)+"]";
                 if(doc.DocumentElement.SelectNodes(typeXPath)[0] != null)
                 {
                     XmlNode typeNode = doc.DocumentElement.SelectNodes(typeXPath)[0];
                     typeNode.ParentNode.RemoveChild(typeNode);
-                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.ASCII);
+                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.UTF8);
                     textWriter.Formatting = Formatting.Indented;
                     doc.WriteTo(textWriter);
                     textWriter.Close();
@@ -233,7 +233,7 @@ namespace automate
                 XmlDocument doc = new XmlDocument();
                 doc.Load(dir + "/functions.xml");
                 string functionName = functionList.SelectedItem.ToString();
-                string functionXPath = "//function[@name='" + functionName + "']";
+                string functionXPath = "//function[@name=" + DataDlg.xpathLiteral(functionName) + "]";
                 XmlNodeList typeNodeList = doc.DocumentElement.SelectNodes(functionXPath + "//type");
                 typeText.Text = typeNodeList[typeList.SelectedIndex].Attributes["name"].Value;
                 if(typeNodeList[typeList.SelectedIndex]["verify"]!= null)
@@ -279,7 +279,7 @@ namespace automate
                     elementList[i]["verify"].InnerText=verify;
                     elementList[i]["enter"].InnerText=enter;
             }
-            XmlTextWriter textWriter = new XmlTextWriter(dir+"/interface.xml",Encoding.ASCII);
+            XmlTextWriter textWriter = new XmlTextWriter(dir+"/interface.xml",Encoding.UTF8);
             textWriter.Formatting = Formatting.Indented;
             doc.WriteTo(textWriter);
             textWriter.Close();
@@ -294,10 +294,10 @@ namespace automate
                 int i = functionList.SelectedIndex;
                 XmlNode function = doc.DocumentElement.SelectNodes("//function")[i];
                 string oldName = function.Attributes["name"].Value;
-                if (oldName == functionNameText.Text || doc.DocumentElement.SelectNodes("//function[@name='" + functionNameText.Text + "']")[0] == null)
+                if (oldName == functionNameText.Text || doc.DocumentElement.SelectNodes("//function[@name=" + DataDlg.xpathLiteral(functionNameText.Text) + "]")[0] == null)
                 {
                     function.Attributes["name"].Value = functionNameText.Text;
-                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.ASCII);
+                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.UTF8);
                     textWriter.Formatting = Formatting.Indented;
                     doc.WriteTo(textWriter);
                     textWriter.Close();
@@ -320,16 +320,16 @@ namespace automate
                 doc.Load(dir + "/functions.xml");
                 int i = typeList.SelectedIndex;
                 string functionName = functionList.SelectedItem.ToString();
-                string typeXPath = "//function[@name='" + functionName + "']//type";
+                string typeXPath = "//function[@name=" + DataDlg.xpathLiteral(functionName) + "]//type";
                 XmlNode type = doc.DocumentElement.SelectNodes(typeXPath)[i];
                 string oldName = type.Attributes["name"].Value;
-                if (typeText.Text == oldName || doc.DocumentElement.SelectNodes(typeXPath + "[@name='" + typeText.Text + "']")[0] == null)
+                if (typeText.Text == oldName || doc.DocumentElement.SelectNodes(typeXPath + "[@name=" + DataDlg.xpathLiteral(typeText.Text) + "]")[0] == null)
                 {
                     type.Attributes["name"].Value = typeText.Text;
                     type["enter"].InnerText = enterText.Text;
                     type["verify"].InnerText = verifyText.Text;
                     editInterface(type.Attributes["key"].Value);
-                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.ASCII);
+                    XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.UTF8);
                     textWriter.Formatting = Formatting.Indented;
                     doc.WriteTo(textWriter);
                     textWriter.Close();
@@ -349,11 +349,11 @@ namespace automate
             {
                 XmlDocument doc = new XmlDocument();
                 doc.Load(dir + "/functions.xml");
-                string functionName = functionNameText.Text;
-                string functionXPath = "//function[@name='" + functionName + "']";
+                string functionName = functionList.SelectedItem.ToString();
+                string functionXPath = "//function[@name=" + DataDlg.xpathLiteral(functionName) + "]";
                 XmlNode function = doc.DocumentElement.SelectNodes(functionXPath)[0];
                 function.ParentNode.RemoveChild(function);
-                XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.ASCII);
+                XmlTextWriter textWriter = new XmlTextWriter(dir + "/functions.xml", Encoding.UTF8);
                 textWriter.Formatting = Formatting.Indented;
                 doc.WriteTo(textWriter);
                 textWriter.Close();
@@ -371,7 +371,7 @@ namespace automate
 
         private void clearFunctionButton_Click(object sender, EventArgs e)
         {
-            functionList.Text = "";
+            functionNameText.Text = "";
             functionList.SelectedItem = null;
         }
 

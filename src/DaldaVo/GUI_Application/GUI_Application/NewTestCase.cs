@@ -126,7 +126,7 @@ namespace automate
                         else
                         {
                             childStep.ParentNode.RemoveChild(childStep);
-                            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + idText.Text + "/" + idText.Text + ".xml", System.Text.Encoding.ASCII);
+                            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + idText.Text + "/" + idText.Text + ".xml", System.Text.Encoding.UTF8);
                             writer.Formatting = Formatting.Indented;
                             xmlDoc.WriteTo(writer);
                             writer.Close();
@@ -164,7 +164,7 @@ namespace automate
                 }
 
             }
-            XmlTextWriter writer2 = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+            XmlTextWriter writer2 = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
             writer2.Formatting = Formatting.Indented;
             xmlDoc.WriteTo(writer2);
             writer2.Close();
@@ -222,7 +222,7 @@ namespace automate
             if (selStepTreeIndex < stepTree.Nodes.Count) stepTree.SelectedNode = stepTree.Nodes[selStepTreeIndex];
             //------------------------------------------------------------------------------------------------------------------------------------
             
-            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             xmlDoc.WriteTo(writer);
             writer.Close();
@@ -278,14 +278,14 @@ namespace automate
 
                 newXmlDoc.AppendChild(testNode);
                 newXmlDoc.PreserveWhitespace = true;
-                XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+                XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 newXmlDoc.WriteTo(writer);
                 writer.Close();
 
                 reportXmlDoc.AppendChild(root);
                 reportXmlDoc.PreserveWhitespace = true;
-                writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/reports.xml", System.Text.Encoding.ASCII);
+                writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/reports.xml", System.Text.Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 reportXmlDoc.WriteTo(writer);
                 writer.Close();
@@ -338,17 +338,17 @@ namespace automate
             interfaceDoc.Load(dir + "/interface.xml");
             string xpath = "/project";
             for (int i = 1; i < path.Count(); i++)
-                xpath += "/element[@name='" + path[i] + "']";
+                xpath += "/element[@name=" + DataDlg.xpathLiteral(path[i]) + "]";
             XmlNode node = interfaceDoc.DocumentElement.SelectNodes(xpath)[0];
 
-            XmlNode testCaseIDNode = interfaceDoc.DocumentElement.SelectNodes(xpath + "/testid[text()='" + this.idText.Text + "']")[0];
+            XmlNode testCaseIDNode = interfaceDoc.DocumentElement.SelectNodes(xpath + "/testid[text()=" + DataDlg.xpathLiteral(this.idText.Text) + "]")[0];
             if (testCaseIDNode == null)
             {
                 XmlElement newElement = interfaceDoc.CreateElement("testid");
                 newElement.InnerText = this.idText.Text;
                 node.AppendChild(newElement);
 
-                XmlTextWriter writer = new XmlTextWriter(dir + "/interface.xml", System.Text.Encoding.ASCII);
+                XmlTextWriter writer = new XmlTextWriter(dir + "/interface.xml", System.Text.Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 interfaceDoc.WriteTo(writer);
                 writer.Close();
@@ -361,7 +361,7 @@ namespace automate
             interfaceDoc.Load(dir + "/interface.xml");
             string xpath = "/project";
             for (int i = 1; i < path.Count(); i++)
-                xpath += "/element[@name='" + path[i] + "']";
+                xpath += "/element[@name=" + DataDlg.xpathLiteral(path[i]) + "]";
             XmlNode node = interfaceDoc.DocumentElement.SelectNodes(xpath)[0];
             return node;
         }
@@ -420,7 +420,7 @@ namespace automate
                         else
                             xmlDoc.SelectNodes("//*")[0].InsertAfter(newStep, newInsert);
 
-                        XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+                        XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
                         writer.Formatting = Formatting.Indented;
                         xmlDoc.WriteTo(writer);
                         writer.Close();
@@ -433,7 +433,7 @@ namespace automate
                 TreeView sourceTree = (TreeView)sender;
                 Point targetPoint = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
                 TreeNode target = ((TreeView)sender).GetNodeAt(targetPoint);
-                if (target != null)
+                if (target != null && sourceTree == stepTree && target.Index != this.dragStepIndex)
                 {
                     int indexOfTagetNode = target.Index;
                     XmlNode draggedNode = xmlDoc.DocumentElement.SelectNodes("//test/step")[this.dragStepIndex];
@@ -444,7 +444,7 @@ namespace automate
                     //New Insertion
                     prevNode.InsertAfter(draggedNode, referenceNode);
                     //Saving to XML
-                    XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+                    XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
                     writer.Formatting = Formatting.Indented;
                     xmlDoc.WriteTo(writer);
                     writer.Close();
@@ -487,7 +487,7 @@ namespace automate
             {
                 string nodeString = listOfNodes[i].Attributes["name"].Value;
                 string nodeType = listOfNodes[i].Attributes["type"].Value;
-                string nextXpath = xpath + "[@name='" + nodeString + "']/element";
+                string nextXpath = xpath + "[@name=" + DataDlg.xpathLiteral(nodeString) + "]/element";
                 node.Nodes.Add(nodeString);
                 TreeNode child = node.Nodes[i];
                 if (nodeType == "Element")
@@ -538,7 +538,7 @@ namespace automate
             root.Attributes["name"].Value = nameText.Text;
             xmlDoc.PreserveWhitespace = true;
 
-            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             xmlDoc.WriteTo(writer);
             writer.Close();
@@ -562,7 +562,7 @@ namespace automate
             XmlNode node = null;
             for (int i = 1; i < selPath.Count(); i++)
             {
-                xpath += "/element[@name='" + selPath[i] + "']";
+                xpath += "/element[@name=" + DataDlg.xpathLiteral(selPath[i]) + "]";
                 node = interfaceDoc.DocumentElement.SelectNodes(xpath)[0];
             }
         }
@@ -702,7 +702,7 @@ namespace automate
                     nodesToDel[i].ParentNode.RemoveChild(nodesToDel[i]);
                 }
                 this.uncheckAll();
-                XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+                XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 xmlDoc.WriteTo(writer);
                 writer.Close();
@@ -739,7 +739,7 @@ namespace automate
                 }
                 this.uncheckAll();
 
-                XmlTextWriter writer = new XmlTextWriter(dir + "/copy.xml", System.Text.Encoding.ASCII);
+                XmlTextWriter writer = new XmlTextWriter(dir + "/copy.xml", System.Text.Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 copyXmlDoc.WriteTo(writer);
                 writer.Close();
@@ -796,7 +796,7 @@ namespace automate
                 
                 this.uncheckAll();
 
-                XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+                XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 xmlDoc.WriteTo(writer);
                 writer.Close();
@@ -889,7 +889,7 @@ namespace automate
         
         private void associateButton_Click(object sender, EventArgs e)
         {
-            if (conditionBox.SelectedItem != null)
+            if (conditionBox.SelectedIndex > 0)
             {
                 XmlDocument interfaceDoc = new XmlDocument();
                 interfaceDoc.Load(dir + "/interface.xml");
@@ -929,7 +929,7 @@ namespace automate
                 }
                 MessageBox.Show("Association Completed");
 
-                XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+                XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 xmlDoc.WriteTo(writer);
                 writer.Close();
@@ -1018,7 +1018,7 @@ namespace automate
                     node.Attributes["action"].Value = "enter";
                 }
             }
-            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             xmlDoc.WriteTo(writer);
             writer.Close();
@@ -1043,7 +1043,7 @@ namespace automate
                     node.Attributes["action"].Value = "verify";
                 }
             }
-            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             xmlDoc.WriteTo(writer);
             writer.Close();
@@ -1078,11 +1078,16 @@ namespace automate
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(dir + "/interface.xml");
             int conditionSelIndex = conditionBox.SelectedIndex;
+            if (conditionSelIndex < 1)
+            {
+                MessageBox.Show("Select a condition");
+                return;
+            }
             XmlNodeList conditions = xmlDoc.DocumentElement.SelectNodes("//condition[@key='" + conditionKeys[conditionSelIndex - 1] + "']");
             for (int i = 0; i < conditions.Count; i++)
                 conditions[i].ParentNode.RemoveChild(conditions[i]);
 
-            XmlTextWriter writer = new XmlTextWriter(dir + "/interface.xml", System.Text.Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(dir + "/interface.xml", System.Text.Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             xmlDoc.WriteTo(writer);
             writer.Close();
@@ -1109,7 +1114,7 @@ namespace automate
                     else node.Attributes["disable"].Value = "f";
                 }
             }
-            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml", System.Text.Encoding.UTF8);
             writer.Formatting = Formatting.Indented;
             xmlDoc.WriteTo(writer);
             writer.Close();
@@ -1128,7 +1133,7 @@ namespace automate
                     XmlNodeList childSteps = steps[i].ChildNodes;
                     for (int j = 0; j < childSteps.Count; j++)
                     {
-                        if (childSteps[j].Attributes["condition"] == null)
+                        if (childSteps[j].Attributes["condition"] == null || childSteps[j].Attributes["condition"].Value == "")
                         {
                             this.stepTree.Nodes[i].BackColor = System.Drawing.Color.Yellow;
                             break;
