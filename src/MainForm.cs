@@ -277,7 +277,7 @@ namespace automate
             }
         }
 
-        private XmlNode getSelElement(string elementKey, string conditionKey)
+        private XmlNode getCondition(string elementKey, string conditionKey)
         {
             XmlDocument xDoc = new XmlDocument();
             xDoc.Load(project.dir + "/interface.xml");
@@ -324,7 +324,7 @@ namespace automate
         {
             if (!projectLoaded())
                 return;
-            string res = "${var1}";
+            string firstVar = "${var1}";
             string multVarTok = "@!";
             XmlDocument runXml = new XmlDocument();
             runXml.AppendChild(runXml.CreateElement("run"));
@@ -369,7 +369,7 @@ namespace automate
                         {
                             XmlElement validCommand = testXml.CreateElement("execute");
                             string action = "";
-                            string doKey = xNode.Attributes["key"].Value;
+                            string elementKey = xNode.Attributes["key"].Value;
                             string disableYN = "f";
                             if (xNode.Attributes["type"].Value == "Container")
                             {
@@ -385,16 +385,16 @@ namespace automate
                                 else
                                     action = xNode.ParentNode.Attributes["action"].Value;
                                 validCommand.SetAttribute("action", action);
-                                XmlNode actionNode = getActionNode(doKey, action);
+                                XmlNode actionNode = getActionNode(elementKey, action);
                                 string actionCommand = "";
                                 if (xNode.Attributes["condition"] != null && disableYN == "f")
                                 {
                                     string condKey = xNode.Attributes["condition"].Value;
-                                    XmlNode seltedNode = getSelElement(doKey, condKey);
-                                    if (seltedNode != null)
+                                    XmlNode conditionNode = getCondition(elementKey, condKey);
+                                    if (conditionNode != null)
                                     {
                                         actionCommand = actionNode.InnerText;
-                                        string valData = seltedNode.InnerText;
+                                        string valData = conditionNode.InnerText;
 
                                         //data functions for step data start <--
                                         string extdatafunct = Regex.Match(valData, @"\@funct\(([^)]*)\)").Groups[1].Value;
@@ -436,7 +436,7 @@ namespace automate
                                             if (action == "verify")
                                                 validCommand.SetAttribute("compare", valData);
                                             else
-                                                actionCommand = actionCommand.Replace(res, valData);
+                                                actionCommand = actionCommand.Replace(firstVar, valData);
                                         }
 
                                         if (valData != "")
@@ -482,7 +482,7 @@ namespace automate
                             appendXml.WriteTo(xWrite);
                             xWrite.Close();
                             if (method == "SFTP")
-                                if (attemptFtpConnect(stationDir + "/final.xml", ftpData) == 1)
+                                if (attemptFtpUpload(stationDir + "/final.xml", ftpData) == 1)
                                     File.Open(stationDir + "/final.xml", FileMode.Create).Close();
                                 else
                                     MessageBox.Show("Failed to connect to FTP server.");
@@ -495,7 +495,7 @@ namespace automate
                             runXml.WriteTo(xWrite);
                             xWrite.Close();
                             if (method == "SFTP")
-                                if (attemptFtpConnect(stationDir + "/final.xml", ftpData) == 1)
+                                if (attemptFtpUpload(stationDir + "/final.xml", ftpData) == 1)
                                     File.Open(stationDir + "/final.xml", FileMode.Create).Close();
                                 else
                                     MessageBox.Show("Failed to connect to FTP server.");
@@ -515,7 +515,7 @@ namespace automate
             }
         }
 
-        private int attemptFtpConnect(string readDir, FtpData ftpData)
+        private int attemptFtpUpload(string localFile, FtpData ftpData)
         {
             int ret = 1;
             try
@@ -524,7 +524,7 @@ namespace automate
                 using (SftpClient client = new SftpClient(ftpData.host, Convert.ToInt32(ftpData.port), ftpData.user, ftpData.pass))
                 {
                     client.Connect();
-                    using (FileStream fileStream = File.OpenRead(readDir))
+                    using (FileStream fileStream = File.OpenRead(localFile))
                         client.UploadFile(fileStream, ftpData.dir + "/final.xml");
                     client.Disconnect();
                 }

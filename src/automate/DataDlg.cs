@@ -125,10 +125,10 @@ namespace automate
                 //if isLoaded, then retrieve the data of the condition element
                 if (isLoaded)
                 {
-                    String name2 = conditionText.Text;
-                    if (doc.DocumentElement.SelectNodes(selXpath[indexList[i]] + "/condition[@name=" + xpathLiteral(name2) + "]")[0] != null)
+                    String conditionName = conditionText.Text;
+                    if (doc.DocumentElement.SelectNodes(selXpath[indexList[i]] + "/condition[@name=" + xpathLiteral(conditionName) + "]")[0] != null)
                     {
-                        XmlNode temp = doc.DocumentElement.SelectNodes(selXpath[indexList[i]] + "/condition[@name=" + xpathLiteral(name2) + "]")[0];
+                        XmlNode temp = doc.DocumentElement.SelectNodes(selXpath[indexList[i]] + "/condition[@name=" + xpathLiteral(conditionName) + "]")[0];
                         String text = temp.InnerText;
                         box.Text = text;
                     }

@@ -270,12 +270,12 @@ namespace automate
             XmlNodeList elementList = doc.DocumentElement.SelectNodes("//element[@function='" + key + "']");
             for(int i =0;i<elementList.Count;i++)
             {
-                string var = "${param1}";
+                string paramVar = "${param1}";
                     string val = elementList[i].Attributes["param"].Value;
                     string rawenter = enterText.Text;
                     string rawverify = verifyText.Text;
-                    string enter = rawenter.Replace(var, val);
-                    string verify = rawverify.Replace(var, val);
+                    string enter = rawenter.Replace(paramVar, val);
+                    string verify = rawverify.Replace(paramVar, val);
                     elementList[i]["verify"].InnerText=verify;
                     elementList[i]["enter"].InnerText=enter;
             }

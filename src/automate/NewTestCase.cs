@@ -875,13 +875,13 @@ namespace automate
         {
         }
 
-        private List<int> getIndexList(XmlDocument xmlDoc, List<XmlNode> elementListView)
+        private List<int> getIndexList(XmlDocument xmlDoc, List<XmlNode> elementList)
         { 
             List<int> indexList = new List<int>();
-            for (int i = 0; i < elementListView.Count; i++)
+            for (int i = 0; i < elementList.Count; i++)
             {
                 for (int j = 0; j < selXpath.Count; j++)
-                    if (xmlDoc.DocumentElement.SelectNodes(selXpath[j])[0].Attributes["name"].Value.Equals(elementListView[i].Attributes["name"].Value))
+                    if (xmlDoc.DocumentElement.SelectNodes(selXpath[j])[0].Attributes["name"].Value.Equals(elementList[i].Attributes["name"].Value))
                         indexList.Add(j);
             }
             return indexList;
