@@ -421,7 +421,7 @@ namespace automate
 
                                         if (valData.Contains(multVarTok))
                                         {
-                                            string[] arrOfStr = valData.Split(new string[] { "@!" }, StringSplitOptions.None);
+                                            string[] arrOfStr = valData.Split(new string[] { multVarTok }, StringSplitOptions.None);
                                             for (int k = 0; k < arrOfStr.Count(); k++)
                                             {
                                                 string aVar = "${var" + (k + 1).ToString() + "}";
@@ -531,7 +531,7 @@ namespace automate
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.StackTrace.ToString());
+                MessageBox.Show(e.StackTrace);
                 ret = 0;
             }
             return ret;
@@ -547,21 +547,21 @@ namespace automate
             testListXml.Load(project.dir + "/testlist.xml");
 
             XmlNode tempListHeader = tempDownloadListXml.DocumentElement.SelectNodes("//case")[0];
-            string tempListName = tempListHeader.Attributes["id"].Value.ToString();
+            string tempListName = tempListHeader.Attributes["id"].Value;
             if (!isWithin(project.dir + "/temp_download/tests", project.dir + "/temp_download/tests/" + tempListName) ||
                 !isWithin(project.dir + "/tests", project.dir + "/tests/" + tempListName))
                 return;
             reportsXml.Load(project.dir + "/temp_download/tests/" + tempListName + "/reports.xml");
             XmlNode tempReport = reportsXml.DocumentElement.SelectNodes("//result")[0];
 
-            string tempStart = tempListHeader.Attributes["start_date"].Value.ToString();
-            string tempEnd = tempListHeader.Attributes["end_date"].Value.ToString();
-            string tempStatus = tempListHeader.Attributes["status"].Value.ToString();
+            string tempStart = tempListHeader.Attributes["start_date"].Value;
+            string tempEnd = tempListHeader.Attributes["end_date"].Value;
+            string tempStatus = tempListHeader.Attributes["status"].Value;
 
             if (testListXml.DocumentElement.SelectNodes("//case[@id=" + xpathLiteral(tempListName) + "]")[0] != null)
             {
                 XmlNode ListHeader = testListXml.DocumentElement.SelectNodes("//case[@id=" + xpathLiteral(tempListName) + "]")[0];
-                string localStart = ListHeader.Attributes["start_date"].Value.ToString();
+                string localStart = ListHeader.Attributes["start_date"].Value;
                 DateTime localStartDT = DateTime.ParseExact("01 Jan 1900 00:00:00", "dd MMM yyyy HH:mm:ss", new System.Globalization.CultureInfo("en-US"));
                 DateTime tempStartDT = DateTime.ParseExact(tempStart, "dd MMM yyyy HH:mm:ss", new System.Globalization.CultureInfo("en-US"));
                 if (localStart != "--")
@@ -661,7 +661,7 @@ namespace automate
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.StackTrace.ToString());
+                MessageBox.Show(e.StackTrace);
                 ret = 0;
             }
             finally

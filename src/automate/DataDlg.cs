@@ -129,8 +129,7 @@ namespace automate
                     if (doc.DocumentElement.SelectNodes(selXpath[indexList[i]] + "/condition[@name=" + xpathLiteral(conditionName) + "]")[0] != null)
                     {
                         XmlNode temp = doc.DocumentElement.SelectNodes(selXpath[indexList[i]] + "/condition[@name=" + xpathLiteral(conditionName) + "]")[0];
-                        String text = temp.InnerText;
-                        box.Text = text;
+                        box.Text = temp.InnerText;
                     }
                 }
 
@@ -174,8 +173,7 @@ namespace automate
 
                 int index = 0;
                 //get the indices of selXpaths that need to be modified
-                List<int> indexList = new List<int>();
-                indexList = getIndexList(doc);
+                List<int> indexList = getIndexList(doc);
 
                 String key = generateKey();
 
@@ -222,10 +220,9 @@ namespace automate
                                  */
                                 XmlNode parent = doc.DocumentElement.SelectNodes(selXpath[i])[0];
                                 XmlElement elem = doc.CreateElement("condition");
-                                String key2 = conditionKey;
                                 elem.InnerText = elementTextBox[index].Text;
                                 elem.SetAttribute("name", conditionText.Text);
-                                elem.SetAttribute("key", key2);
+                                elem.SetAttribute("key", conditionKey);
                                 parent.AppendChild(elem);
                             }
 

@@ -272,10 +272,8 @@ namespace automate
             {
                 string paramVar = "${param1}";
                     string val = elementList[i].Attributes["param"].Value;
-                    string rawenter = enterText.Text;
-                    string rawverify = verifyText.Text;
-                    string enter = rawenter.Replace(paramVar, val);
-                    string verify = rawverify.Replace(paramVar, val);
+                    string enter = enterText.Text.Replace(paramVar, val);
+                    string verify = verifyText.Text.Replace(paramVar, val);
                     elementList[i]["verify"].InnerText=verify;
                     elementList[i]["enter"].InnerText=enter;
             }

@@ -324,7 +324,7 @@ namespace automate
         private void treeDragOver(object sender, DragEventArgs e)
         {
 
-            if (stepTree.Equals((TreeView)sender))
+            if (stepTree.Equals(sender))
             {
                 this.stepTree.Focus();
                 Point targetPoint = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
@@ -431,8 +431,8 @@ namespace automate
             else if (dragMode == "step")
             {
                 TreeView sourceTree = (TreeView)sender;
-                Point targetPoint = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
-                TreeNode target = ((TreeView)sender).GetNodeAt(targetPoint);
+                Point targetPoint = sourceTree.PointToClient(new Point(e.X, e.Y));
+                TreeNode target = sourceTree.GetNodeAt(targetPoint);
                 if (target != null && sourceTree == stepTree && target.Index != this.dragStepIndex)
                 {
                     int indexOfTagetNode = target.Index;
@@ -557,7 +557,7 @@ namespace automate
             interfaceDoc.Load(dir + "/interface.xml");
 
             selPath = interfaceTree.SelectedNode.FullPath.Split('\\');
-            selPathText = interfaceTree.SelectedNode.FullPath.ToString();
+            selPathText = interfaceTree.SelectedNode.FullPath;
             string xpath = "/project";
             XmlNode node = null;
             for (int i = 1; i < selPath.Count(); i++)
@@ -897,10 +897,8 @@ namespace automate
                 xmlDoc.Load(dir + "/tests/" + this.idText.Text + "/" + this.idText.Text + ".xml");
 
                 XmlNode currNode = xmlDoc.SelectNodes("//test/step")[stepTree.SelectedNode.Index];
-                List<int> elementsIndexes = new List<int>();
-                List<XmlNode> elementsList = new List<XmlNode>();
-                elementsList = this.fetchElements();
-                elementsIndexes = this.getIndexList(interfaceDoc, elementsList);
+                List<XmlNode> elementsList = this.fetchElements();
+                List<int> elementsIndexes = this.getIndexList(interfaceDoc, elementsList);
 
                 int count = 0;
                 if (elementListView.SelectedIndices.Contains(0))
